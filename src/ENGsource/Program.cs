@@ -100,9 +100,9 @@ namespace ENGsource
 					{
 						ENGsource.Program.cycle1 = true;
 					}
-					// February accepts 29 whatever the year, so 29 February is let through even in
-					// a non-leap year. No day upper bound depends on the year.
-					if ((ENGsource.Program.StartMonth == 2) & (ENGsource.Program.StartDay <= 29)) 
+					// February accepts 29 only in a leap year: divisible by 4, and not by 100 unless
+					// also by 400.
+					if ((ENGsource.Program.StartMonth == 2) & (ENGsource.Program.StartDay <= 29) & ((ENGsource.Program.StartDay <= 28) | ((ENGsource.Program.StartYear % 4 == 0) & ((ENGsource.Program.StartYear % 100 != 0) | (ENGsource.Program.StartYear % 400 == 0))))) 
 					{
 						ENGsource.Program.cycle1 = true;
 					}
@@ -150,7 +150,7 @@ namespace ENGsource
 					{
 						ENGsource.Program.cycle2 = true;
 					}
-					if ((ENGsource.Program.EndMonth == 2) & (ENGsource.Program.EndDay <= 29)) 
+					if ((ENGsource.Program.EndMonth == 2) & (ENGsource.Program.EndDay <= 29) & ((ENGsource.Program.EndDay <= 28) | ((ENGsource.Program.EndYear % 4 == 0) & ((ENGsource.Program.EndYear % 100 != 0) | (ENGsource.Program.EndYear % 400 == 0))))) 
 					{
 						ENGsource.Program.cycle2 = true;
 					}

@@ -58,7 +58,8 @@ namespace ENGsource.Tests
 		[Fact]
 		public void DayLimitsFollowTheMonth()
 		{
-			Assert.Equal(0, Count(Run(29, 2, 2023, 1, 3, 2023), Rejected));
+			// 29 February only in a leap year: 2023 and 2100 are not, 2024 and 2000 are.
+			Assert.Equal(2, Count(Run(29, 2, 2023, 1, 3, 2023, 1, 2, 2100, 29, 2, 2100, 29, 2, 2024, 29, 2, 2000), Rejected));
 			Assert.Equal(1, Count(Run(31, 4, 2022, 1, 5, 2022, 1, 4, 2022, 1, 5, 2022), Rejected));
 		}
 	}
