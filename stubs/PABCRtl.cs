@@ -31,11 +31,6 @@ namespace PABCSystem
 			Console.WriteLine(s);
 		}
 		
-		public static void Writeln(object o)
-		{
-			Console.WriteLine(o);
-		}
-		
 		// Pascal's read of an integer: skips spaces and line breaks, then reads one token.
 		public static void Read(ref int x)
 		{

@@ -4,7 +4,7 @@ namespace ENGsource
 	[ModuleInit(count = 4, NamespaceName = "\u0010__RedirectIOMode\u0014System.Windows.Forms\nPABCSystem\u000EPABCExtensions")]
 	public class Program
 	{
-		public static string @output;
+		public static string output;
 		
 		public static int StartDay;
 		
@@ -18,11 +18,11 @@ namespace ENGsource
 		
 		public static int EndMonth;
 		
-		public static bool @cycle;
+		public static bool cycle;
 		
-		public static bool @cycle1;
+		public static bool cycle1;
 		
-		public static bool @cycle2;
+		public static bool cycle2;
 		
 		public static bool modulesInitialized;
 		
@@ -42,9 +42,6 @@ namespace ENGsource
 		
 		public static void RunDateFilter()
 		{
-			// Each flag is compared against this constant instead of being tested directly. The
-			// effect is the same as requiring both flags to be true.
-			bool expected = true;
 			// Nothing compares the two dates with each other. Any pair of valid days is accepted,
 			// and the banner only warns the user about the order.
 			while (true)
@@ -208,7 +205,7 @@ namespace ENGsource
 				// The loop ends only when both dates passed their month check. The exit flag is
 				// read at the top of the next pass, so the blank lines below still print once
 				// before the loop breaks.
-				if ((ENGsource.Program.cycle1 == expected) & (ENGsource.Program.cycle2 == expected)) 
+				if (ENGsource.Program.cycle1 & ENGsource.Program.cycle2) 
 				{
 					ENGsource.Program.cycle = true;
 				}
@@ -229,7 +226,7 @@ namespace ENGsource
 			// another thread, this call fails.
 			System.Windows.Forms.Clipboard.SetText(ENGsource.Program.output);
 			PABCSystem.PABCSystem.Writeln(@"COPIED SUCSESSFULLY! (you do not need to do anything - link already in clipboard)");
-			PABCSystem.PABCSystem.Writeln((object)ENGsource.Program.output);
+			PABCSystem.PABCSystem.Writeln(ENGsource.Program.output);
 			// The same string is handed to the shell to open, so the browser gets exactly the link
 			// that was copied.
 			PABCSystem.PABCSystem.Exec(ENGsource.Program.output);
@@ -257,8 +254,8 @@ namespace ENGsource
 			{
 				ENGsource.Program.modulesInitialized = true;
 				// The locale entries are added before the runtime modules initialise.
-				PABCSystem.PABCSystem.__CONFIG__.Add("locale", (object)@"ru");
-				PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", (object)@"ru-RU");
+				PABCSystem.PABCSystem.__CONFIG__.Add("locale", @"ru");
+				PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", @"ru-RU");
 				__RedirectIOMode.__RedirectIOMode.__InitModule__();
 				PABCSystem.PABCSystem.__InitModule__();
 				PABCExtensions.PABCExtensions.__InitModule__();
@@ -268,7 +265,7 @@ namespace ENGsource
 		public static void ResetOutput()
 		{
 			// Clears the link before input starts, so it is empty until a valid range is built.
-			ENGsource.Program.output = (@"").ToString();
+			ENGsource.Program.output = @"";
 		}
 		
 	}
