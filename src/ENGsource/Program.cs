@@ -18,11 +18,11 @@ namespace ENGsource
 		
 		public static int EndMonth;
 		
-		public static bool cycle;
+		public static bool datesValid;
 		
-		public static bool cycle1;
+		public static bool startDateValid;
 		
-		public static bool cycle2;
+		public static bool endDateValid;
 		
 		public static bool modulesInitialized;
 		
@@ -46,14 +46,14 @@ namespace ENGsource
 			// and the banner only warns the user about the order.
 			while (true)
 			{
-				if (cycle) 
+				if (datesValid) 
 				{
 					break;
 				}
 				// Both flags are cleared on every pass, so a date that was valid on an earlier
 				// pass cannot count for a later, invalid entry.
-				cycle1 = false;
-				cycle2 = false;
+				startDateValid = false;
+				endDateValid = false;
 				PABCSystem.PABCSystem.Writeln(@"Welcome to Date Range Filter for YTStudio, this tool");
 				PABCSystem.PABCSystem.Writeln(@"allows You using a range of dates generate a link");
 				PABCSystem.PABCSystem.Writeln(@"that will show all your videos");
@@ -95,101 +95,101 @@ namespace ENGsource
 				{
 					if ((ENGsource.Program.StartMonth == 1) & (ENGsource.Program.StartDay <= 31)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					// February accepts 29 only in a leap year: divisible by 4, and not by 100 unless
 					// also by 400.
 					if ((ENGsource.Program.StartMonth == 2) & (ENGsource.Program.StartDay <= 29) & ((ENGsource.Program.StartDay <= 28) | ((ENGsource.Program.StartYear % 4 == 0) & ((ENGsource.Program.StartYear % 100 != 0) | (ENGsource.Program.StartYear % 400 == 0))))) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 3) & (ENGsource.Program.StartDay <= 31)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 4) & (ENGsource.Program.StartDay <= 30)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 5) & (ENGsource.Program.StartDay <= 31)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 6) & (ENGsource.Program.StartDay <= 30)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 7) & (ENGsource.Program.StartDay <= 31)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 8) & (ENGsource.Program.StartDay <= 31)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 9) & (ENGsource.Program.StartDay <= 30)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 10) & (ENGsource.Program.StartDay <= 31)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 11) & (ENGsource.Program.StartDay <= 30)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.StartMonth == 12) & (ENGsource.Program.StartDay <= 31)) 
 					{
-						ENGsource.Program.cycle1 = true;
+						ENGsource.Program.startDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 1) & (ENGsource.Program.EndDay <= 31)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 2) & (ENGsource.Program.EndDay <= 29) & ((ENGsource.Program.EndDay <= 28) | ((ENGsource.Program.EndYear % 4 == 0) & ((ENGsource.Program.EndYear % 100 != 0) | (ENGsource.Program.EndYear % 400 == 0))))) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 3) & (ENGsource.Program.EndDay <= 31)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 4) & (ENGsource.Program.EndDay <= 30)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 5) & (ENGsource.Program.EndDay <= 31)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 6) & (ENGsource.Program.EndDay <= 30)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 7) & (ENGsource.Program.EndDay <= 31)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 8) & (ENGsource.Program.EndDay <= 31)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 9) & (ENGsource.Program.EndDay <= 30)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 10) & (ENGsource.Program.EndDay <= 31)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 11) & (ENGsource.Program.EndDay <= 30)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 					if ((ENGsource.Program.EndMonth == 12) & (ENGsource.Program.EndDay <= 31)) 
 					{
-						ENGsource.Program.cycle2 = true;
+						ENGsource.Program.endDateValid = true;
 					}
 				}
 				PABCSystem.PABCSystem.Writeln();
@@ -205,9 +205,9 @@ namespace ENGsource
 				// The loop ends only when both dates passed their month check. The exit flag is
 				// read at the top of the next pass, so the blank lines below still print once
 				// before the loop breaks.
-				if (ENGsource.Program.cycle1 & ENGsource.Program.cycle2) 
+				if (ENGsource.Program.startDateValid & ENGsource.Program.endDateValid) 
 				{
-					ENGsource.Program.cycle = true;
+					ENGsource.Program.datesValid = true;
 				}
 				else
 				{

@@ -19,7 +19,7 @@ namespace ENGsource.Tests
 			Console.SetOut(output);
 			try
 			{
-				Program.cycle = false;
+				Program.datesValid = false;
 				Program.Main();
 			}
 			finally
